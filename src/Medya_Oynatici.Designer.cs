@@ -1,0 +1,338 @@
+namespace MP3_Etiket_Duzenleyici
+{
+    partial class Medya_Oynatici
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Medya_Oynatici));
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addSongsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addDirectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.modeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.listeyiSilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tekrarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rastgeleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kapatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.label1 = new System.Windows.Forms.Label();
+            this.listBox1 = new System.Windows.Forms.ListBox();
+            this.gbtnSelectedDelete = new System.Windows.Forms.Button();
+            this.fbtnDelete = new System.Windows.Forms.Button();
+            this.abtnPlay = new System.Windows.Forms.Button();
+            this.dbtnNext = new System.Windows.Forms.Button();
+            this.cbtnPrevious = new System.Windows.Forms.Button();
+            this.ebtnSilent = new System.Windows.Forms.Button();
+            this.bbtnStop = new System.Windows.Forms.Button();
+            this.myPlayer = new AxWMPLib.AxWindowsMediaPlayer();
+            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.menuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.myPlayer)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem,
+            this.modeToolStripMenuItem,
+            this.kapatToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1220, 24);
+            this.menuStrip1.TabIndex = 29;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // fileToolStripMenuItem
+            // 
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.openToolStripMenuItem,
+            this.addSongsToolStripMenuItem,
+            this.addDirectoryToolStripMenuItem,
+            this.exitToolStripMenuItem});
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(51, 20);
+            this.fileToolStripMenuItem.Text = "Dosya";
+            // 
+            // openToolStripMenuItem
+            // 
+            this.openToolStripMenuItem.Name = "openToolStripMenuItem";
+            this.openToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.openToolStripMenuItem.Text = "Dosya Aç";
+            this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
+            // 
+            // addSongsToolStripMenuItem
+            // 
+            this.addSongsToolStripMenuItem.Name = "addSongsToolStripMenuItem";
+            this.addSongsToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.addSongsToolStripMenuItem.Text = "Şarkı Ekle";
+            this.addSongsToolStripMenuItem.Click += new System.EventHandler(this.addSongsToolStripMenuItem_Click);
+            // 
+            // addDirectoryToolStripMenuItem
+            // 
+            this.addDirectoryToolStripMenuItem.Name = "addDirectoryToolStripMenuItem";
+            this.addDirectoryToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.addDirectoryToolStripMenuItem.Text = "Şarkı Klasörü Ekle";
+            this.addDirectoryToolStripMenuItem.Click += new System.EventHandler(this.addDirectoryToolStripMenuItem_Click);
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.exitToolStripMenuItem.Text = "Çıkış";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
+            // modeToolStripMenuItem
+            // 
+            this.modeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.listeyiSilToolStripMenuItem,
+            this.sTToolStripMenuItem,
+            this.tekrarToolStripMenuItem,
+            this.rastgeleToolStripMenuItem});
+            this.modeToolStripMenuItem.Name = "modeToolStripMenuItem";
+            this.modeToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.modeToolStripMenuItem.Text = "Mod";
+            // 
+            // listeyiSilToolStripMenuItem
+            // 
+            this.listeyiSilToolStripMenuItem.Name = "listeyiSilToolStripMenuItem";
+            this.listeyiSilToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.listeyiSilToolStripMenuItem.Text = "Listeyi sil     CTRL+D";
+            this.listeyiSilToolStripMenuItem.Click += new System.EventHandler(this.listeyiSilToolStripMenuItem_Click);
+            // 
+            // sTToolStripMenuItem
+            // 
+            this.sTToolStripMenuItem.Name = "sTToolStripMenuItem";
+            this.sTToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.sTToolStripMenuItem.Text = "Normal";
+            this.sTToolStripMenuItem.Click += new System.EventHandler(this.sTToolStripMenuItem_Click);
+            // 
+            // tekrarToolStripMenuItem
+            // 
+            this.tekrarToolStripMenuItem.Name = "tekrarToolStripMenuItem";
+            this.tekrarToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.tekrarToolStripMenuItem.Text = "Tekrar";
+            this.tekrarToolStripMenuItem.Click += new System.EventHandler(this.tekrarToolStripMenuItem_Click);
+            // 
+            // rastgeleToolStripMenuItem
+            // 
+            this.rastgeleToolStripMenuItem.Name = "rastgeleToolStripMenuItem";
+            this.rastgeleToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.rastgeleToolStripMenuItem.Text = "Rastgele     CTRL+R";
+            this.rastgeleToolStripMenuItem.Click += new System.EventHandler(this.rastgeleToolStripMenuItem_Click);
+            // 
+            // kapatToolStripMenuItem
+            // 
+            this.kapatToolStripMenuItem.Name = "kapatToolStripMenuItem";
+            this.kapatToolStripMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.kapatToolStripMenuItem.Text = "Kapat";
+            this.kapatToolStripMenuItem.Click += new System.EventHandler(this.kapatToolStripMenuItem_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(382, 346);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(0, 13);
+            this.label1.TabIndex = 40;
+            this.label1.Visible = false;
+            // 
+            // listBox1
+            // 
+            this.listBox1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.listBox1.FormattingEnabled = true;
+            this.listBox1.Location = new System.Drawing.Point(679, 24);
+            this.listBox1.Name = "listBox1";
+            this.listBox1.Size = new System.Drawing.Size(541, 368);
+            this.listBox1.TabIndex = 39;
+            this.listBox1.DoubleClick += new System.EventHandler(this.listBox1_DoubleClick);
+            // 
+            // gbtnSelectedDelete
+            // 
+            this.gbtnSelectedDelete.AutoSize = true;
+            this.gbtnSelectedDelete.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.gbtnSelectedDelete.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gbtnSelectedDelete.Location = new System.Drawing.Point(587, 162);
+            this.gbtnSelectedDelete.Name = "gbtnSelectedDelete";
+            this.gbtnSelectedDelete.Size = new System.Drawing.Size(92, 23);
+            this.gbtnSelectedDelete.TabIndex = 38;
+            this.gbtnSelectedDelete.Text = "Seçili Şarkıyı Sil";
+            this.gbtnSelectedDelete.UseVisualStyleBackColor = true;
+            this.gbtnSelectedDelete.Click += new System.EventHandler(this.button10_Click);
+            // 
+            // fbtnDelete
+            // 
+            this.fbtnDelete.AutoSize = true;
+            this.fbtnDelete.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fbtnDelete.Location = new System.Drawing.Point(587, 139);
+            this.fbtnDelete.Name = "fbtnDelete";
+            this.fbtnDelete.Size = new System.Drawing.Size(92, 23);
+            this.fbtnDelete.TabIndex = 37;
+            this.fbtnDelete.Text = "Sil";
+            this.fbtnDelete.UseVisualStyleBackColor = true;
+            this.fbtnDelete.Click += new System.EventHandler(this.button9_Click);
+            // 
+            // abtnPlay
+            // 
+            this.abtnPlay.AutoSize = true;
+            this.abtnPlay.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.abtnPlay.Dock = System.Windows.Forms.DockStyle.Top;
+            this.abtnPlay.Location = new System.Drawing.Point(587, 24);
+            this.abtnPlay.Name = "abtnPlay";
+            this.abtnPlay.Size = new System.Drawing.Size(92, 23);
+            this.abtnPlay.TabIndex = 36;
+            this.abtnPlay.Text = "Oynat";
+            this.abtnPlay.UseVisualStyleBackColor = true;
+            this.abtnPlay.Click += new System.EventHandler(this.button6_Click);
+            // 
+            // dbtnNext
+            // 
+            this.dbtnNext.AutoSize = true;
+            this.dbtnNext.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.dbtnNext.Dock = System.Windows.Forms.DockStyle.Top;
+            this.dbtnNext.Location = new System.Drawing.Point(587, 93);
+            this.dbtnNext.Name = "dbtnNext";
+            this.dbtnNext.Size = new System.Drawing.Size(92, 23);
+            this.dbtnNext.TabIndex = 35;
+            this.dbtnNext.Text = "Sonraki";
+            this.dbtnNext.UseVisualStyleBackColor = true;
+            this.dbtnNext.Click += new System.EventHandler(this.button5_Click);
+            // 
+            // cbtnPrevious
+            // 
+            this.cbtnPrevious.AutoSize = true;
+            this.cbtnPrevious.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cbtnPrevious.Dock = System.Windows.Forms.DockStyle.Top;
+            this.cbtnPrevious.Location = new System.Drawing.Point(587, 70);
+            this.cbtnPrevious.Name = "cbtnPrevious";
+            this.cbtnPrevious.Size = new System.Drawing.Size(92, 23);
+            this.cbtnPrevious.TabIndex = 34;
+            this.cbtnPrevious.Text = "Önceki";
+            this.cbtnPrevious.UseVisualStyleBackColor = true;
+            this.cbtnPrevious.Click += new System.EventHandler(this.button4_Click);
+            // 
+            // ebtnSilent
+            // 
+            this.ebtnSilent.AutoSize = true;
+            this.ebtnSilent.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.ebtnSilent.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ebtnSilent.Location = new System.Drawing.Point(587, 116);
+            this.ebtnSilent.Name = "ebtnSilent";
+            this.ebtnSilent.Size = new System.Drawing.Size(92, 23);
+            this.ebtnSilent.TabIndex = 33;
+            this.ebtnSilent.Text = "Sesi Kapat";
+            this.ebtnSilent.UseVisualStyleBackColor = true;
+            this.ebtnSilent.Click += new System.EventHandler(this.btnSilent_Click);
+            // 
+            // bbtnStop
+            // 
+            this.bbtnStop.AutoSize = true;
+            this.bbtnStop.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.bbtnStop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bbtnStop.Location = new System.Drawing.Point(587, 47);
+            this.bbtnStop.Name = "bbtnStop";
+            this.bbtnStop.Size = new System.Drawing.Size(92, 23);
+            this.bbtnStop.TabIndex = 32;
+            this.bbtnStop.Text = "Durdur";
+            this.bbtnStop.UseVisualStyleBackColor = true;
+            this.bbtnStop.Click += new System.EventHandler(this.btnStop_Click);
+            // 
+            // myPlayer
+            // 
+            this.myPlayer.Dock = System.Windows.Forms.DockStyle.Left;
+            this.myPlayer.Enabled = true;
+            this.myPlayer.Location = new System.Drawing.Point(0, 24);
+            this.myPlayer.Name = "myPlayer";
+            this.myPlayer.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("myPlayer.OcxState")));
+            this.myPlayer.Size = new System.Drawing.Size(587, 368);
+            this.myPlayer.TabIndex = 31;
+            this.myPlayer.PlaylistChange += new AxWMPLib._WMPOCXEvents_PlaylistChangeEventHandler(this.myPlayer_PlaylistChange);
+            // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.FileName = "openFileDialog1";
+            // 
+            // Medya_Oynatici
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1220, 392);
+            this.Controls.Add(this.gbtnSelectedDelete);
+            this.Controls.Add(this.fbtnDelete);
+            this.Controls.Add(this.ebtnSilent);
+            this.Controls.Add(this.dbtnNext);
+            this.Controls.Add(this.cbtnPrevious);
+            this.Controls.Add(this.bbtnStop);
+            this.Controls.Add(this.abtnPlay);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.myPlayer);
+            this.Controls.Add(this.listBox1);
+            this.Controls.Add(this.menuStrip1);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MinimumSize = new System.Drawing.Size(1236, 431);
+            this.Name = "Medya_Oynatici";
+            this.Text = "Medya Oynatıcı";
+            this.Load += new System.EventHandler(this.Medya_Oynatici_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Medya_Oynatici_FormClosing);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.myPlayer)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addSongsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addDirectoryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem modeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem listeyiSilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sTToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tekrarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem rastgeleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem kapatToolStripMenuItem;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ListBox listBox1;
+        private System.Windows.Forms.Button gbtnSelectedDelete;
+        private System.Windows.Forms.Button fbtnDelete;
+        private System.Windows.Forms.Button abtnPlay;
+        private System.Windows.Forms.Button dbtnNext;
+        private System.Windows.Forms.Button cbtnPrevious;
+        private System.Windows.Forms.Button ebtnSilent;
+        private System.Windows.Forms.Button bbtnStop;
+        private AxWMPLib.AxWindowsMediaPlayer myPlayer;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+    }
+}
