@@ -146,5 +146,201 @@ namespace MP3_Etiket_Duzenleyici.Tests
             Assert.Equal(new[] { a, b }, File.ReadAllLines(listFile));
             Assert.True(Application.OpenForms.OfType<Form1>().Single().Visible);
         }
+
+        [Fact]
+        public void StartReadsSavedListAndDropsMissingFiles()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3");
+            Open(a, Path.Combine(dir, "gone.mp3"), b);
+            Assert.Equal(new[] { "a.mp3", "b.mp3" }, Entries);
+            Assert.Equal(new[] { a, b }, Queue);
+        }
+
+        [Fact]
+        public void OpenFilePlaysAtOnceWithoutListingIt()
+        {
+            string a = Song("a.mp3"), c = Song("c.mp3");
+            Open(a);
+            Choose("openToolStripMenuItem", c);
+            Playing(c);
+            Assert.Equal(new[] { "a.mp3" }, Entries);
+        }
+
+        [Fact]
+        public void AddSongAppendsToListAndPlaylist()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3");
+            Open(a);
+            Choose("addSongsToolStripMenuItem", b);
+            Assert.Equal(new[] { "a.mp3", "b.mp3" }, Entries);
+            Assert.Equal(new[] { a, b }, Queue);
+        }
+
+        [Fact]
+        public void AddFolderAddsMp3FilesFiveLevelsDown()
+        {
+            string top = Song("x/top.mp3"), deep = Song("x/1/2/3/4/5/deep.mp3");
+            Song("x/1/note.txt");
+            Open();
+            Get<FolderBrowserDialog>(player, "folderBrowserDialog1").SelectedPath = Path.Combine(dir, "x");
+            Answer("addDirectoryToolStripMenuItem");
+            Assert.Equal(new[] { "deep.mp3", "top.mp3" }, Entries.OrderBy(n => n));
+            // Mono keeps the backslashes that the player joins into the sub-folder paths.
+            Assert.Equal(new[] { deep, top }, Queue.Select(p => p.Replace('\\', '/')).OrderBy(p => p));
+        }
+
+        [Theory]
+        [InlineData("exitToolStripMenuItem")]
+        [InlineData("kapatToolStripMenuItem")]
+        public void ExitAndKapatCloseThePlayer(string item)
+        {
+            Open(Song("a.mp3"));
+            Play(0);
+            Click(item);
+            Assert.True(player.IsDisposed);
+            Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
+            Assert.True(Application.OpenForms.OfType<Form1>().Single().Visible);
+        }
+
+        [Fact]
+        public void ClearListStopsAndEmptiesWhatIsSaved()
+        {
+            Open(Song("a.mp3"), Song("b.mp3"));
+            Play(0);
+            Click("listeyiSilToolStripMenuItem");
+            Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
+            Assert.Empty(Entries);
+            Assert.Empty(Queue);
+            player.Close();
+            Assert.Empty(File.ReadAllLines(listFile));
+        }
+
+        [Fact]
+        public void NormalRebuildsListedSongsAndPlaysOnlyWithSelection()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
+            Open(a, b, c);
+            List.SelectedIndex = 1;
+            Click("fbtnDelete");
+            List.SelectedIndex = -1;
+            Click("sTToolStripMenuItem");
+            Assert.Equal(new[] { a, c }, Queue);
+            Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
+            List.SelectedIndex = 1;
+            Click("sTToolStripMenuItem");
+            Playing(a);
+        }
+
+        [Fact]
+        public void RepeatQueuesSelectedSongHundredTimes()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3");
+            Open(a, b);
+            List.SelectedIndex = 1;
+            Click("tekrarToolStripMenuItem");
+            Assert.Equal(Enumerable.Repeat(b, 100), Queue);
+            Playing(b);
+            List.SelectedIndex = -1;
+            Click("tekrarToolStripMenuItem");
+            Assert.Empty(Queue);
+            Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
+        }
+
+        [Fact]
+        public void ShuffleDrawsOnlyListedSongs()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
+            Open(a, b, c);
+            List.SelectedIndex = 1;
+            Click("fbtnDelete");
+            Click("rastgeleToolStripMenuItem");
+            Assert.NotEmpty(Queue);
+            Assert.Subset(new[] { a, c }.ToHashSet(), Queue.ToHashSet());
+            Playing(Queue[0]);
+        }
+
+        [Fact]
+        public void PlayDoubleClickAndStop()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3");
+            Open(a, b);
+            Play(1);
+            Playing(b);
+            List.SelectedIndex = 0;
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(List, new object[] { EventArgs.Empty });
+            Playing(a);
+            Click("bbtnStop");
+            Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
+        }
+
+        [Fact]
+        public void PreviousAndNextStopAtListEnds()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
+            Open(a, b, c);
+            Play(1);
+            Click("dbtnNext");
+            Playing(c);
+            Click("cbtnPrevious");
+            Playing(b);
+            List.SelectedIndex = 0;
+            Click("cbtnPrevious");
+            Playing(b);
+            List.SelectedIndex = 2;
+            Click("dbtnNext");
+            Playing(b);
+        }
+
+        [Fact]
+        public void MuteTogglesAndButtonNamesNextAction()
+        {
+            Open();
+            Click("ebtnSilent");
+            Assert.True(Wmp.settings.mute);
+            Assert.Equal("Sesi Aç", Get<Button>(player, "ebtnSilent").Text);
+            Click("ebtnSilent");
+            Assert.False(Wmp.settings.mute);
+            Assert.Equal("Sesi Kapat", Get<Button>(player, "ebtnSilent").Text);
+        }
+
+        [Fact]
+        public void RemoveTakesSongOffListAndSavedList()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3");
+            Open(a, b);
+            Assert.Equal("Dosya seçmediniz!", Answer("fbtnDelete"));
+            List.SelectedIndex = 0;
+            Click("fbtnDelete");
+            Assert.Equal(new[] { "b.mp3" }, Entries);
+            Assert.Equal(new[] { b }, Queue);
+            player.Close();
+            Assert.Equal(new[] { b }, File.ReadAllLines(listFile));
+        }
+
+        [Fact]
+        public void DeleteSelectedAsksThenDeletesFileFromDisk()
+        {
+            string a = Song("a.mp3"), b = Song("b.mp3");
+            Open(a, b);
+            Assert.Equal("Dosya seçmediniz!", Answer("gbtnSelectedDelete"));
+            List.SelectedIndex = 0;
+            Answer("gbtnSelectedDelete", false);
+            Assert.Equal(new[] { "a.mp3", "b.mp3" }, Entries);
+            Assert.True(File.Exists(a));
+            Answer("gbtnSelectedDelete");
+            Assert.Equal(new[] { "b.mp3" }, Entries);
+            Assert.Equal(new[] { b }, Queue);
+            Assert.False(File.Exists(a));
+        }
+
+        [Fact]
+        public void PlaylistChangeSelectsPlayingSong()
+        {
+            Open(Song("a.mp3"), Song("b.mp3"));
+            Play(1);
+            List.SelectedIndex = 0;
+            Choose("addSongsToolStripMenuItem", Song("c.mp3"));
+            Assert.Equal(1, List.SelectedIndex);
+        }
     }
 }
