@@ -30,6 +30,15 @@ namespace MP3_Etiket_Duzenleyici
         /// </summary>
         int musicCount;
 
+        /// <summary>
+        /// The path of list box entry index: the list box holds exactly the slots that are not
+        /// blank, in order.
+        /// </summary>
+        string SongPath(int index)
+        {
+            return musicPath.Take(musicCount).Where(p => p != String.Empty).ElementAt(index);
+        }
+
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DialogResult result = openFileDialog1.ShowDialog();
@@ -75,8 +84,7 @@ namespace MP3_Etiket_Duzenleyici
 
                 foreach (string mp3 in directories)
                 {
-                    // The extension check is case-sensitive, so ".MP3" files are not added.
-                    if (Path.GetExtension(mp3) == ".mp3")
+                    if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                     {
                         string songname = Path.GetFileName(mp3);
                         listBox1.Items.Add(songname);
@@ -97,7 +105,7 @@ namespace MP3_Etiket_Duzenleyici
                     
                     foreach (string mp3 in directoriesear)
                     {
-                        if (Path.GetExtension(mp3) == ".mp3")
+                        if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                         {
                             string songname = Path.GetFileName(mp3);
                             listBox1.Items.Add(songname);
@@ -114,7 +122,7 @@ namespace MP3_Etiket_Duzenleyici
                         string[] directoriesear1 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name);
                         foreach (string mp3 in directoriesear1)
                         {
-                            if (Path.GetExtension(mp3) == ".mp3")
+                            if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                             {
                                 string songname = Path.GetFileName(mp3);
                                 listBox1.Items.Add(songname);
@@ -131,7 +139,7 @@ namespace MP3_Etiket_Duzenleyici
                             string[] directoriesear2 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name +"\\" + ddd.Name);
                             foreach (string mp3 in directoriesear2)
                             {
-                                if (Path.GetExtension(mp3) == ".mp3")
+                                if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                                 {
                                     string songname = Path.GetFileName(mp3);
                                     listBox1.Items.Add(songname);
@@ -148,7 +156,7 @@ namespace MP3_Etiket_Duzenleyici
                                 string[] directoriesear3 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name + "\\" + ddd.Name + "\\" + dddd.Name);
                                 foreach (string mp3 in directoriesear3)
                                 {
-                                    if (Path.GetExtension(mp3) == ".mp3")
+                                    if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                                     {
                                         
                                         string songname = Path.GetFileName(mp3);
@@ -167,7 +175,7 @@ namespace MP3_Etiket_Duzenleyici
                                     string[] directoriesear4 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name + "\\" + ddd.Name + "\\" + dddd.Name + "\\" + ddddd.Name);
                                     foreach (string mp3 in directoriesear4)
                                     {
-                                        if (Path.GetExtension(mp3) == ".mp3")
+                                        if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                                         {
                                             
                                             string songname = Path.GetFileName(mp3);
@@ -249,9 +257,7 @@ namespace MP3_Etiket_Duzenleyici
                 for (int i = 0; i < 100; ++i)
                 {
 
-                    // Uses the list box index directly as a musicPath slot, which matches only
-                    // while no earlier slot has been blanked.
-                    myPlayer.currentPlaylist.insertItem(myPlayer.currentPlaylist.count, myPlayer.newMedia(musicPath[a]));
+                    myPlayer.currentPlaylist.insertItem(myPlayer.currentPlaylist.count, myPlayer.newMedia(SongPath(a)));
 
                 }
 
@@ -364,9 +370,9 @@ namespace MP3_Etiket_Duzenleyici
                     {
                         if (listBox1.Items[index].ToString() == Path.GetFileName(myPlayer.currentPlaylist[j].sourceURL))
                         {
-                            // Removing shifts later entries down one place, and j still advances,
-                            // so the entry that moves into slot j is not checked on this pass.
-                            myPlayer.currentPlaylist.removeItem(myPlayer.currentPlaylist[j]);
+                            // Removing shifts later entries down one place, so j steps back to
+                            // check the entry that moves into slot j.
+                            myPlayer.currentPlaylist.removeItem(myPlayer.currentPlaylist[j--]);
                         }
                     }
                     listBox1.Items.RemoveAt(index);
@@ -406,9 +412,9 @@ namespace MP3_Etiket_Duzenleyici
                 {
 
                     int index = listBox1.SelectedIndex;
-                    // The path is read from the playlist before the entry is removed below,
-                    // because the file is deleted only after the list is updated.
-                    string ss = myPlayer.currentPlaylist[index].sourceURL;
+                    // The path is read before its slot is blanked below, because the file is
+                    // deleted only after the list is updated.
+                    string ss = SongPath(index);
                     for (int i = 0; i < musicCount; ++i)
                     {
                         if (Path.GetFileName(musicPath[i]) == listBox1.Items[index].ToString())
@@ -425,7 +431,7 @@ namespace MP3_Etiket_Duzenleyici
                         {
                             if (listBox1.Items[index].ToString() == Path.GetFileName(myPlayer.currentPlaylist[j].sourceURL))
                             {
-                                myPlayer.currentPlaylist.removeItem(myPlayer.currentPlaylist[j]);
+                                myPlayer.currentPlaylist.removeItem(myPlayer.currentPlaylist[j--]);
 
                             }
 
@@ -566,9 +572,9 @@ namespace MP3_Etiket_Duzenleyici
                 // current media.
                 label1.Text = "Çaliyor " + myPlayer.currentMedia.sourceURL + "   " + myPlayer.currentMedia.durationString;
                 string songPath = myPlayer.currentMedia.sourceURL;
-                // The loop bound is the playlist count and the index reads list box items, so both
-                // lists are expected to be the same length.
-                for (int i = 0; i < myPlayer.currentPlaylist.count; ++i)
+                // The loop is bounded by the list box that it reads; the playlist can be longer
+                // after Tekrar or Rastgele.
+                for (int i = 0; i < listBox1.Items.Count; ++i)
                 {
                     if (listBox1.Items[i].ToString() == Path.GetFileName(songPath))
                     {

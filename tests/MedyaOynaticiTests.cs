@@ -67,8 +67,8 @@ namespace MP3_Etiket_Duzenleyici.Tests
             Click(player, name);
         }
 
-        // Clicks while a timer answers the modal dialog that the click opens (Yes/OK, or No);
-        // returns a message box's text (Mono keeps it in msgbox_text).
+        // Clicks while a timer answers each modal dialog that the click opens (Yes/OK, or No where
+        // there is one); returns the message boxes' texts (Mono keeps them in msgbox_text).
         string Answer(string name, bool yes = true)
         {
             string text = null;
@@ -78,14 +78,19 @@ namespace MP3_Etiket_Duzenleyici.Tests
                 Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (modal == null)
                     return;
-                timer.Stop();
                 FieldInfo message = modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                text = message == null ? modal.Text : (string)message.GetValue(modal);
-                (yes ? modal.AcceptButton : modal.CancelButton).PerformClick();
+                text += message == null ? modal.Text : (string)message.GetValue(modal);
+                (yes || modal.CancelButton == null ? modal.AcceptButton : modal.CancelButton).PerformClick();
             };
             timer.Start();
-            Click(name);
-            timer.Dispose();
+            try
+            {
+                Click(name);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             return text;
         }
 
@@ -180,13 +185,14 @@ namespace MP3_Etiket_Duzenleyici.Tests
         public void AddFolderAddsMp3FilesFiveLevelsDown()
         {
             string top = Song("x/top.mp3"), deep = Song("x/1/2/3/4/5/deep.mp3");
+            string loud = Song("x/1/2/LOUD.MP3");
             Song("x/1/note.txt");
             Open();
             Get<FolderBrowserDialog>(player, "folderBrowserDialog1").SelectedPath = Path.Combine(dir, "x");
             Answer("addDirectoryToolStripMenuItem");
-            Assert.Equal(new[] { "deep.mp3", "top.mp3" }, Entries.OrderBy(n => n));
+            Assert.Equal(new[] { "LOUD.MP3", "deep.mp3", "top.mp3" }, Entries.OrderBy(n => n, StringComparer.Ordinal));
             // Mono keeps the backslashes that the player joins into the sub-folder paths.
-            Assert.Equal(new[] { deep, top }, Queue.Select(p => p.Replace('\\', '/')).OrderBy(p => p));
+            Assert.Equal(new[] { deep, loud, top }, Queue.Select(p => p.Replace('\\', '/')).OrderBy(p => p, StringComparer.Ordinal));
         }
 
         [Theory]
@@ -244,6 +250,10 @@ namespace MP3_Etiket_Duzenleyici.Tests
             Click("tekrarToolStripMenuItem");
             Assert.Empty(Queue);
             Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
+            List.SelectedIndex = 0;
+            Click("fbtnDelete");
+            Click("tekrarToolStripMenuItem");
+            Assert.Equal(Enumerable.Repeat(b, 100), Queue);
         }
 
         [Fact]
@@ -306,31 +316,41 @@ namespace MP3_Etiket_Duzenleyici.Tests
         [Fact]
         public void RemoveTakesSongOffListAndSavedList()
         {
-            string a = Song("a.mp3"), b = Song("b.mp3");
-            Open(a, b);
+            string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
+            Open(a, b, c);
             Assert.Equal("Dosya seçmediniz!", Answer("fbtnDelete"));
             List.SelectedIndex = 0;
             Click("fbtnDelete");
-            Assert.Equal(new[] { "b.mp3" }, Entries);
-            Assert.Equal(new[] { b }, Queue);
+            Assert.Equal(new[] { "b.mp3", "c.mp3" }, Entries);
+            Assert.Equal(new[] { b, c }, Queue);
+            Click("tekrarToolStripMenuItem");
+            Click("fbtnDelete");
+            Assert.Empty(Queue);
             player.Close();
-            Assert.Equal(new[] { b }, File.ReadAllLines(listFile));
+            Assert.Equal(new[] { c }, File.ReadAllLines(listFile));
         }
 
         [Fact]
         public void DeleteSelectedAsksThenDeletesFileFromDisk()
         {
-            string a = Song("a.mp3"), b = Song("b.mp3");
-            Open(a, b);
+            string a = Song("a.mp3"), b = Song("b.mp3"), e = Song("e.mp3");
+            Open(a, b, e);
             Assert.Equal("Dosya seçmediniz!", Answer("gbtnSelectedDelete"));
             List.SelectedIndex = 0;
             Answer("gbtnSelectedDelete", false);
-            Assert.Equal(new[] { "a.mp3", "b.mp3" }, Entries);
+            Assert.Equal(new[] { "a.mp3", "b.mp3", "e.mp3" }, Entries);
             Assert.True(File.Exists(a));
             Answer("gbtnSelectedDelete");
-            Assert.Equal(new[] { "b.mp3" }, Entries);
-            Assert.Equal(new[] { b }, Queue);
+            Assert.Equal(new[] { "b.mp3", "e.mp3" }, Entries);
+            Assert.Equal(new[] { b, e }, Queue);
             Assert.False(File.Exists(a));
+            Click("tekrarToolStripMenuItem");
+            List.SelectedIndex = 1;
+            Answer("gbtnSelectedDelete");
+            Assert.False(File.Exists(e));
+            Assert.True(File.Exists(b));
+            Answer("gbtnSelectedDelete");
+            Assert.Empty(Queue);
         }
 
         [Fact]
@@ -341,6 +361,11 @@ namespace MP3_Etiket_Duzenleyici.Tests
             List.SelectedIndex = 0;
             Choose("addSongsToolStripMenuItem", Song("c.mp3"));
             Assert.Equal(1, List.SelectedIndex);
+            List.SelectedIndex = 0;
+            Click("tekrarToolStripMenuItem");
+            Choose("openToolStripMenuItem", Song("d.mp3"));
+            Choose("addSongsToolStripMenuItem", Song("e.mp3"));
+            Assert.Equal(new[] { "a.mp3", "b.mp3", "c.mp3", "e.mp3" }, Entries);
         }
     }
 }
