@@ -31,7 +31,7 @@ namespace MP3_Etiket_Duzenleyici
         int musicCount;
 
         /// <summary>
-        /// The path of list box entry index: the list box holds exactly the slots that are not
+        /// The path of the list box entry at index: the list box holds exactly the slots that are not
         /// blank, in order.
         /// </summary>
         string SongPath(int index)
