@@ -20,23 +20,50 @@ namespace MP3_Etiket_Duzenleyici
 
         /// <summary>
         /// Fixed-size store of full song paths, parallel to the list box entries; musicCount is the
-        /// next free slot and only grows, so removed songs stay as empty strings rather than being
-        /// compacted.
+        /// next free slot, and removed songs stay as empty strings rather than being compacted until
+        /// the list is cleared.
         /// </summary>
         string[] musicPath = new string[10000];
         /// <summary>
-        /// Starts at 0 and counts every path ever added in this session, including ones later
-        /// blanked out.
+        /// Starts at 0 and counts every path added since the list was last cleared, including ones
+        /// later blanked out.
         /// </summary>
         int musicCount;
 
         /// <summary>
-        /// The path of the list box entry at index: the list box holds exactly the slots that are not
-        /// blank, in order.
+        /// The musicPath slot of the list box entry at index: the list box holds exactly the slots
+        /// that are not blank, in order.
         /// </summary>
+        int SongSlot(int index)
+        {
+            return Enumerable.Range(0, musicCount).Where(i => musicPath[i] != String.Empty).ElementAt(index);
+        }
+
         string SongPath(int index)
         {
-            return musicPath.Take(musicCount).Where(p => p != String.Empty).ElementAt(index);
+            return musicPath[SongSlot(index)];
+        }
+
+        /// <summary>
+        /// Plays the list box entry at index. Normal mode keeps the playlist parallel to the list box;
+        /// after Tekrar or Rastgele it is not, so the song is looked up by its path, and added at the
+        /// end of the playlist when it is not there.
+        /// </summary>
+        void PlaySong(int index)
+        {
+            string path = SongPath(index);
+            int item = index < myPlayer.currentPlaylist.count && myPlayer.currentPlaylist[index].sourceURL == path ? index : 0;
+            while (item < myPlayer.currentPlaylist.count && myPlayer.currentPlaylist[item].sourceURL != path)
+            {
+                ++item;
+            }
+            if (item == myPlayer.currentPlaylist.count)
+            {
+                // Stopped first, so that the playlist change does not select the old song's entry.
+                myPlayer.Ctlcontrols.stop();
+                myPlayer.currentPlaylist.insertItem(item, myPlayer.newMedia(path));
+            }
+            myPlayer.Ctlcontrols.playItem(myPlayer.currentPlaylist[item]);
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
@@ -215,10 +242,11 @@ namespace MP3_Etiket_Duzenleyici
             myPlayer.currentPlaylist.clear();
             for (int i = 0; i < musicCount; ++i)
             {
-                // Paths are blanked rather than removed, and musicCount is left unchanged, so
-                // later loops still walk these slots and skip them as empty.
+                // Paths are blanked, and musicCount starts again from 0 below, so new songs reuse
+                // the slots.
                 musicPath[i] = "";
             }
+            musicCount = 0;
         }
 
         private void sTToolStripMenuItem_Click(object sender, EventArgs e)
@@ -281,7 +309,7 @@ namespace MP3_Etiket_Duzenleyici
                 // The upper bound is exclusive, giving slots 0 to musicCount - 1.
                 int result = rnd.Next(0, musicCount);
                
-                if (musicPath[result] != String.Empty)
+                if (!String.IsNullOrEmpty(musicPath[result]))
                 {
                     myPlayer.currentPlaylist.insertItem(myPlayer.currentPlaylist.count, myPlayer.newMedia(musicPath[result]));
                 }
@@ -340,9 +368,9 @@ namespace MP3_Etiket_Duzenleyici
 
         private void button6_Click(object sender, EventArgs e)
         {
-            // Plays the playlist entry at the same index as the selected list item.
+            // Plays the selected list item's song.
             if (listBox1.Items.Count > 0 && listBox1.SelectedIndex >=0)
-                myPlayer.Ctlcontrols.playItem(myPlayer.currentPlaylist[listBox1.SelectedIndex]);
+                PlaySong(listBox1.SelectedIndex);
         }
 
         private void button9_Click(object sender, EventArgs e)
@@ -350,12 +378,12 @@ namespace MP3_Etiket_Duzenleyici
             int index = listBox1.SelectedIndex;
             if(listBox1.SelectedIndex!=-1)
             {
-             
+             int slot = SongSlot(index);
              for (int i = 0; i < musicCount; ++i)
                 {
-                    // Matching is by file name only, so every slot with the same name in any
-                    // folder is blanked.
-                    if(Path.GetFileName(musicPath[i])==listBox1.Items[index].ToString())
+                    // Only the selected entry's own slot is blanked, so that the list box and the
+                    // slots stay in step when other entries have the same file name.
+                    if(i == slot)
                     {
                      musicPath[i] = "";
                     }
@@ -415,9 +443,10 @@ namespace MP3_Etiket_Duzenleyici
                     // The path is read before its slot is blanked below, because the file is
                     // deleted only after the list is updated.
                     string ss = SongPath(index);
+                    int slot = SongSlot(index);
                     for (int i = 0; i < musicCount; ++i)
                     {
-                        if (Path.GetFileName(musicPath[i]) == listBox1.Items[index].ToString())
+                        if (i == slot)
                         {
                             musicPath[i] = "";
                         }
@@ -559,7 +588,7 @@ namespace MP3_Etiket_Duzenleyici
             // A double click on empty space can leave SelectedIndex at -1, which this check
             // covers.
             if (listBox1.Items.Count > 0 && indexs >= 0)
-                myPlayer.Ctlcontrols.playItem(myPlayer.currentPlaylist[indexs]);
+                PlaySong(indexs);
         }
 
         private void myPlayer_PlaylistChange(object sender, AxWMPLib._WMPOCXEvents_PlaylistChangeEvent e)

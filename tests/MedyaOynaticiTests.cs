@@ -281,6 +281,14 @@ namespace MP3_Etiket_Duzenleyici.Tests
             Playing(a);
             Click("bbtnStop");
             Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
+            // After Tekrar the playlist holds a alone: b is added once, then found.
+            Click("tekrarToolStripMenuItem");
+            Play(1);
+            Playing(b);
+            Assert.Equal(1, List.SelectedIndex);
+            Play(1);
+            Playing(b);
+            Assert.Equal(101, Queue.Length);
         }
 
         [Fact]
@@ -326,8 +334,12 @@ namespace MP3_Etiket_Duzenleyici.Tests
             Click("tekrarToolStripMenuItem");
             Click("fbtnDelete");
             Assert.Empty(Queue);
+            string c2 = Song("d/c.mp3");
+            Choose("addSongsToolStripMenuItem", c2);
+            List.SelectedIndex = 0;
+            Click("fbtnDelete");
             player.Close();
-            Assert.Equal(new[] { c }, File.ReadAllLines(listFile));
+            Assert.Equal(new[] { c2 }, File.ReadAllLines(listFile));
         }
 
         [Fact]
@@ -351,6 +363,13 @@ namespace MP3_Etiket_Duzenleyici.Tests
             Assert.True(File.Exists(b));
             Answer("gbtnSelectedDelete");
             Assert.Empty(Queue);
+            string x = Song("c/x.mp3"), y = Song("d/x.mp3");
+            Choose("addSongsToolStripMenuItem", x);
+            Choose("addSongsToolStripMenuItem", y);
+            List.SelectedIndex = 0;
+            Answer("gbtnSelectedDelete");
+            Answer("gbtnSelectedDelete");
+            Assert.False(File.Exists(y));
         }
 
         [Fact]
