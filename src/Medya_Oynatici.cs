@@ -442,8 +442,8 @@ namespace MP3_Etiket_Duzenleyici
                     int index = listBox1.SelectedIndex;
                     // The path is read before its slot is blanked below, because the file is
                     // deleted only after the list is updated.
-                    string ss = SongPath(index);
                     int slot = SongSlot(index);
+                    string ss = musicPath[slot];
                     for (int i = 0; i < musicCount; ++i)
                     {
                         if (i == slot)
