@@ -43,13 +43,13 @@ namespace MP3_Etiket_Duzenleyici
             this.kapatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label1 = new System.Windows.Forms.Label();
             this.listBox1 = new System.Windows.Forms.ListBox();
-            this.gbtnSelectedDelete = new System.Windows.Forms.Button();
-            this.fbtnDelete = new System.Windows.Forms.Button();
-            this.abtnPlay = new System.Windows.Forms.Button();
-            this.dbtnNext = new System.Windows.Forms.Button();
-            this.cbtnPrevious = new System.Windows.Forms.Button();
-            this.ebtnSilent = new System.Windows.Forms.Button();
-            this.bbtnStop = new System.Windows.Forms.Button();
+            this.btnSelectedDelete = new System.Windows.Forms.Button();
+            this.btnDelete = new System.Windows.Forms.Button();
+            this.btnPlay = new System.Windows.Forms.Button();
+            this.btnNext = new System.Windows.Forms.Button();
+            this.btnPrevious = new System.Windows.Forms.Button();
+            this.btnSilent = new System.Windows.Forms.Button();
+            this.btnStop = new System.Windows.Forms.Button();
             this.myPlayer = new AxWMPLib.AxWindowsMediaPlayer();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
@@ -173,95 +173,95 @@ namespace MP3_Etiket_Duzenleyici
             this.listBox1.TabIndex = 39;
             this.listBox1.DoubleClick += new System.EventHandler(this.listBox1_DoubleClick);
             // 
-            // gbtnSelectedDelete
+            // btnSelectedDelete
             // 
-            this.gbtnSelectedDelete.AutoSize = true;
-            this.gbtnSelectedDelete.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.gbtnSelectedDelete.Dock = System.Windows.Forms.DockStyle.Top;
-            this.gbtnSelectedDelete.Location = new System.Drawing.Point(587, 162);
-            this.gbtnSelectedDelete.Name = "gbtnSelectedDelete";
-            this.gbtnSelectedDelete.Size = new System.Drawing.Size(92, 23);
-            this.gbtnSelectedDelete.TabIndex = 38;
-            this.gbtnSelectedDelete.Text = "Seçili Şarkıyı Sil";
-            this.gbtnSelectedDelete.UseVisualStyleBackColor = true;
-            this.gbtnSelectedDelete.Click += new System.EventHandler(this.button10_Click);
+            this.btnSelectedDelete.AutoSize = true;
+            this.btnSelectedDelete.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.btnSelectedDelete.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnSelectedDelete.Location = new System.Drawing.Point(587, 162);
+            this.btnSelectedDelete.Name = "btnSelectedDelete";
+            this.btnSelectedDelete.Size = new System.Drawing.Size(92, 23);
+            this.btnSelectedDelete.TabIndex = 38;
+            this.btnSelectedDelete.Text = "Seçili Şarkıyı Sil";
+            this.btnSelectedDelete.UseVisualStyleBackColor = true;
+            this.btnSelectedDelete.Click += new System.EventHandler(this.button10_Click);
             // 
-            // fbtnDelete
+            // btnDelete
             // 
-            this.fbtnDelete.AutoSize = true;
-            this.fbtnDelete.Dock = System.Windows.Forms.DockStyle.Top;
-            this.fbtnDelete.Location = new System.Drawing.Point(587, 139);
-            this.fbtnDelete.Name = "fbtnDelete";
-            this.fbtnDelete.Size = new System.Drawing.Size(92, 23);
-            this.fbtnDelete.TabIndex = 37;
-            this.fbtnDelete.Text = "Sil";
-            this.fbtnDelete.UseVisualStyleBackColor = true;
-            this.fbtnDelete.Click += new System.EventHandler(this.button9_Click);
+            this.btnDelete.AutoSize = true;
+            this.btnDelete.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnDelete.Location = new System.Drawing.Point(587, 139);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(92, 23);
+            this.btnDelete.TabIndex = 37;
+            this.btnDelete.Text = "Sil";
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new System.EventHandler(this.button9_Click);
             // 
-            // abtnPlay
+            // btnPlay
             // 
-            this.abtnPlay.AutoSize = true;
-            this.abtnPlay.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.abtnPlay.Dock = System.Windows.Forms.DockStyle.Top;
-            this.abtnPlay.Location = new System.Drawing.Point(587, 24);
-            this.abtnPlay.Name = "abtnPlay";
-            this.abtnPlay.Size = new System.Drawing.Size(92, 23);
-            this.abtnPlay.TabIndex = 36;
-            this.abtnPlay.Text = "Oynat";
-            this.abtnPlay.UseVisualStyleBackColor = true;
-            this.abtnPlay.Click += new System.EventHandler(this.button6_Click);
+            this.btnPlay.AutoSize = true;
+            this.btnPlay.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.btnPlay.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnPlay.Location = new System.Drawing.Point(587, 24);
+            this.btnPlay.Name = "btnPlay";
+            this.btnPlay.Size = new System.Drawing.Size(92, 23);
+            this.btnPlay.TabIndex = 36;
+            this.btnPlay.Text = "Oynat";
+            this.btnPlay.UseVisualStyleBackColor = true;
+            this.btnPlay.Click += new System.EventHandler(this.button6_Click);
             // 
-            // dbtnNext
+            // btnNext
             // 
-            this.dbtnNext.AutoSize = true;
-            this.dbtnNext.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.dbtnNext.Dock = System.Windows.Forms.DockStyle.Top;
-            this.dbtnNext.Location = new System.Drawing.Point(587, 93);
-            this.dbtnNext.Name = "dbtnNext";
-            this.dbtnNext.Size = new System.Drawing.Size(92, 23);
-            this.dbtnNext.TabIndex = 35;
-            this.dbtnNext.Text = "Sonraki";
-            this.dbtnNext.UseVisualStyleBackColor = true;
-            this.dbtnNext.Click += new System.EventHandler(this.button5_Click);
+            this.btnNext.AutoSize = true;
+            this.btnNext.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.btnNext.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnNext.Location = new System.Drawing.Point(587, 93);
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Size = new System.Drawing.Size(92, 23);
+            this.btnNext.TabIndex = 35;
+            this.btnNext.Text = "Sonraki";
+            this.btnNext.UseVisualStyleBackColor = true;
+            this.btnNext.Click += new System.EventHandler(this.button5_Click);
             // 
-            // cbtnPrevious
+            // btnPrevious
             // 
-            this.cbtnPrevious.AutoSize = true;
-            this.cbtnPrevious.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.cbtnPrevious.Dock = System.Windows.Forms.DockStyle.Top;
-            this.cbtnPrevious.Location = new System.Drawing.Point(587, 70);
-            this.cbtnPrevious.Name = "cbtnPrevious";
-            this.cbtnPrevious.Size = new System.Drawing.Size(92, 23);
-            this.cbtnPrevious.TabIndex = 34;
-            this.cbtnPrevious.Text = "Önceki";
-            this.cbtnPrevious.UseVisualStyleBackColor = true;
-            this.cbtnPrevious.Click += new System.EventHandler(this.button4_Click);
+            this.btnPrevious.AutoSize = true;
+            this.btnPrevious.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.btnPrevious.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnPrevious.Location = new System.Drawing.Point(587, 70);
+            this.btnPrevious.Name = "btnPrevious";
+            this.btnPrevious.Size = new System.Drawing.Size(92, 23);
+            this.btnPrevious.TabIndex = 34;
+            this.btnPrevious.Text = "Önceki";
+            this.btnPrevious.UseVisualStyleBackColor = true;
+            this.btnPrevious.Click += new System.EventHandler(this.button4_Click);
             // 
-            // ebtnSilent
+            // btnSilent
             // 
-            this.ebtnSilent.AutoSize = true;
-            this.ebtnSilent.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ebtnSilent.Dock = System.Windows.Forms.DockStyle.Top;
-            this.ebtnSilent.Location = new System.Drawing.Point(587, 116);
-            this.ebtnSilent.Name = "ebtnSilent";
-            this.ebtnSilent.Size = new System.Drawing.Size(92, 23);
-            this.ebtnSilent.TabIndex = 33;
-            this.ebtnSilent.Text = "Sesi Kapat";
-            this.ebtnSilent.UseVisualStyleBackColor = true;
-            this.ebtnSilent.Click += new System.EventHandler(this.btnSilent_Click);
+            this.btnSilent.AutoSize = true;
+            this.btnSilent.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.btnSilent.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnSilent.Location = new System.Drawing.Point(587, 116);
+            this.btnSilent.Name = "btnSilent";
+            this.btnSilent.Size = new System.Drawing.Size(92, 23);
+            this.btnSilent.TabIndex = 33;
+            this.btnSilent.Text = "Sesi Kapat";
+            this.btnSilent.UseVisualStyleBackColor = true;
+            this.btnSilent.Click += new System.EventHandler(this.btnSilent_Click);
             // 
-            // bbtnStop
+            // btnStop
             // 
-            this.bbtnStop.AutoSize = true;
-            this.bbtnStop.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.bbtnStop.Dock = System.Windows.Forms.DockStyle.Top;
-            this.bbtnStop.Location = new System.Drawing.Point(587, 47);
-            this.bbtnStop.Name = "bbtnStop";
-            this.bbtnStop.Size = new System.Drawing.Size(92, 23);
-            this.bbtnStop.TabIndex = 32;
-            this.bbtnStop.Text = "Durdur";
-            this.bbtnStop.UseVisualStyleBackColor = true;
-            this.bbtnStop.Click += new System.EventHandler(this.btnStop_Click);
+            this.btnStop.AutoSize = true;
+            this.btnStop.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.btnStop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnStop.Location = new System.Drawing.Point(587, 47);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(92, 23);
+            this.btnStop.TabIndex = 32;
+            this.btnStop.Text = "Durdur";
+            this.btnStop.UseVisualStyleBackColor = true;
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // myPlayer
             // 
@@ -283,13 +283,13 @@ namespace MP3_Etiket_Duzenleyici
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1220, 392);
-            this.Controls.Add(this.gbtnSelectedDelete);
-            this.Controls.Add(this.fbtnDelete);
-            this.Controls.Add(this.ebtnSilent);
-            this.Controls.Add(this.dbtnNext);
-            this.Controls.Add(this.cbtnPrevious);
-            this.Controls.Add(this.bbtnStop);
-            this.Controls.Add(this.abtnPlay);
+            this.Controls.Add(this.btnSelectedDelete);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.btnSilent);
+            this.Controls.Add(this.btnNext);
+            this.Controls.Add(this.btnPrevious);
+            this.Controls.Add(this.btnStop);
+            this.Controls.Add(this.btnPlay);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.myPlayer);
             this.Controls.Add(this.listBox1);
@@ -324,13 +324,13 @@ namespace MP3_Etiket_Duzenleyici
         private System.Windows.Forms.ToolStripMenuItem kapatToolStripMenuItem;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ListBox listBox1;
-        private System.Windows.Forms.Button gbtnSelectedDelete;
-        private System.Windows.Forms.Button fbtnDelete;
-        private System.Windows.Forms.Button abtnPlay;
-        private System.Windows.Forms.Button dbtnNext;
-        private System.Windows.Forms.Button cbtnPrevious;
-        private System.Windows.Forms.Button ebtnSilent;
-        private System.Windows.Forms.Button bbtnStop;
+        private System.Windows.Forms.Button btnSelectedDelete;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnPlay;
+        private System.Windows.Forms.Button btnNext;
+        private System.Windows.Forms.Button btnPrevious;
+        private System.Windows.Forms.Button btnSilent;
+        private System.Windows.Forms.Button btnStop;
         private AxWMPLib.AxWindowsMediaPlayer myPlayer;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;

@@ -338,14 +338,14 @@ namespace MP3_Etiket_Duzenleyici
             {
                 myPlayer.settings.mute = true;
                 
-                    ebtnSilent.Text = "Sesi Aç";
+                    btnSilent.Text = "Sesi Aç";
                
             
             }
              else
              {
                  myPlayer.settings.mute = false;
-                 ebtnSilent.Text = "Sesi Kapat";
+                 btnSilent.Text = "Sesi Kapat";
              
              }
              

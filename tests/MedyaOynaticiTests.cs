@@ -129,7 +129,7 @@ namespace MP3_Etiket_Duzenleyici.Tests
         void Play(int index)
         {
             List.SelectedIndex = index;
-            Click("abtnPlay");
+            Click("btnPlay");
         }
 
         [Fact]
@@ -227,7 +227,7 @@ namespace MP3_Etiket_Duzenleyici.Tests
             string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
             Open(a, b, c);
             List.SelectedIndex = 1;
-            Click("fbtnDelete");
+            Click("btnDelete");
             List.SelectedIndex = -1;
             Click("sTToolStripMenuItem");
             Assert.Equal(new[] { a, c }, Queue);
@@ -251,7 +251,7 @@ namespace MP3_Etiket_Duzenleyici.Tests
             Assert.Empty(Queue);
             Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
             List.SelectedIndex = 0;
-            Click("fbtnDelete");
+            Click("btnDelete");
             Click("tekrarToolStripMenuItem");
             Assert.Equal(Enumerable.Repeat(b, 100), Queue);
         }
@@ -262,7 +262,7 @@ namespace MP3_Etiket_Duzenleyici.Tests
             string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
             Open(a, b, c);
             List.SelectedIndex = 1;
-            Click("fbtnDelete");
+            Click("btnDelete");
             Click("rastgeleToolStripMenuItem");
             Assert.NotEmpty(Queue);
             Assert.Subset(new[] { a, c }.ToHashSet(), Queue.ToHashSet());
@@ -279,7 +279,7 @@ namespace MP3_Etiket_Duzenleyici.Tests
             List.SelectedIndex = 0;
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(List, new object[] { EventArgs.Empty });
             Playing(a);
-            Click("bbtnStop");
+            Click("btnStop");
             Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
             // After Tekrar the playlist holds a alone: b is added once, then found.
             Click("tekrarToolStripMenuItem");
@@ -297,15 +297,15 @@ namespace MP3_Etiket_Duzenleyici.Tests
             string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
             Open(a, b, c);
             Play(1);
-            Click("dbtnNext");
+            Click("btnNext");
             Playing(c);
-            Click("cbtnPrevious");
+            Click("btnPrevious");
             Playing(b);
             List.SelectedIndex = 0;
-            Click("cbtnPrevious");
+            Click("btnPrevious");
             Playing(b);
             List.SelectedIndex = 2;
-            Click("dbtnNext");
+            Click("btnNext");
             Playing(b);
         }
 
@@ -313,12 +313,12 @@ namespace MP3_Etiket_Duzenleyici.Tests
         public void MuteTogglesAndButtonNamesNextAction()
         {
             Open();
-            Click("ebtnSilent");
+            Click("btnSilent");
             Assert.True(Wmp.settings.mute);
-            Assert.Equal("Sesi Aç", Get<Button>(player, "ebtnSilent").Text);
-            Click("ebtnSilent");
+            Assert.Equal("Sesi Aç", Get<Button>(player, "btnSilent").Text);
+            Click("btnSilent");
             Assert.False(Wmp.settings.mute);
-            Assert.Equal("Sesi Kapat", Get<Button>(player, "ebtnSilent").Text);
+            Assert.Equal("Sesi Kapat", Get<Button>(player, "btnSilent").Text);
         }
 
         [Fact]
@@ -326,18 +326,18 @@ namespace MP3_Etiket_Duzenleyici.Tests
         {
             string a = Song("a.mp3"), b = Song("b.mp3"), c = Song("c.mp3");
             Open(a, b, c);
-            Assert.Equal("Dosya seçmediniz!", Answer("fbtnDelete"));
+            Assert.Equal("Dosya seçmediniz!", Answer("btnDelete"));
             List.SelectedIndex = 0;
-            Click("fbtnDelete");
+            Click("btnDelete");
             Assert.Equal(new[] { "b.mp3", "c.mp3" }, Entries);
             Assert.Equal(new[] { b, c }, Queue);
             Click("tekrarToolStripMenuItem");
-            Click("fbtnDelete");
+            Click("btnDelete");
             Assert.Empty(Queue);
             string c2 = Song("d/c.mp3");
             Choose("addSongsToolStripMenuItem", c2);
             List.SelectedIndex = 0;
-            Click("fbtnDelete");
+            Click("btnDelete");
             player.Close();
             Assert.Equal(new[] { c2 }, File.ReadAllLines(listFile));
         }
@@ -347,28 +347,28 @@ namespace MP3_Etiket_Duzenleyici.Tests
         {
             string a = Song("a.mp3"), b = Song("b.mp3"), e = Song("e.mp3");
             Open(a, b, e);
-            Assert.Equal("Dosya seçmediniz!", Answer("gbtnSelectedDelete"));
+            Assert.Equal("Dosya seçmediniz!", Answer("btnSelectedDelete"));
             List.SelectedIndex = 0;
-            Answer("gbtnSelectedDelete", false);
+            Answer("btnSelectedDelete", false);
             Assert.Equal(new[] { "a.mp3", "b.mp3", "e.mp3" }, Entries);
             Assert.True(File.Exists(a));
-            Answer("gbtnSelectedDelete");
+            Answer("btnSelectedDelete");
             Assert.Equal(new[] { "b.mp3", "e.mp3" }, Entries);
             Assert.Equal(new[] { b, e }, Queue);
             Assert.False(File.Exists(a));
             Click("tekrarToolStripMenuItem");
             List.SelectedIndex = 1;
-            Answer("gbtnSelectedDelete");
+            Answer("btnSelectedDelete");
             Assert.False(File.Exists(e));
             Assert.True(File.Exists(b));
-            Answer("gbtnSelectedDelete");
+            Answer("btnSelectedDelete");
             Assert.Empty(Queue);
             string x = Song("c/x.mp3"), y = Song("d/x.mp3");
             Choose("addSongsToolStripMenuItem", x);
             Choose("addSongsToolStripMenuItem", y);
             List.SelectedIndex = 0;
-            Answer("gbtnSelectedDelete");
-            Answer("gbtnSelectedDelete");
+            Answer("btnSelectedDelete");
+            Answer("btnSelectedDelete");
             Assert.False(File.Exists(y));
         }
 
