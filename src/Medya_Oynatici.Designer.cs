@@ -184,7 +184,7 @@ namespace MP3_Etiket_Duzenleyici
             this.btnSelectedDelete.TabIndex = 38;
             this.btnSelectedDelete.Text = "Seçili Şarkıyı Sil";
             this.btnSelectedDelete.UseVisualStyleBackColor = true;
-            this.btnSelectedDelete.Click += new System.EventHandler(this.button10_Click);
+            this.btnSelectedDelete.Click += new System.EventHandler(this.btnSelectedDelete_Click);
             // 
             // btnDelete
             // 
@@ -196,7 +196,7 @@ namespace MP3_Etiket_Duzenleyici
             this.btnDelete.TabIndex = 37;
             this.btnDelete.Text = "Sil";
             this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.button9_Click);
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnPlay
             // 
@@ -209,7 +209,7 @@ namespace MP3_Etiket_Duzenleyici
             this.btnPlay.TabIndex = 36;
             this.btnPlay.Text = "Oynat";
             this.btnPlay.UseVisualStyleBackColor = true;
-            this.btnPlay.Click += new System.EventHandler(this.button6_Click);
+            this.btnPlay.Click += new System.EventHandler(this.btnPlay_Click);
             // 
             // btnNext
             // 
@@ -222,7 +222,7 @@ namespace MP3_Etiket_Duzenleyici
             this.btnNext.TabIndex = 35;
             this.btnNext.Text = "Sonraki";
             this.btnNext.UseVisualStyleBackColor = true;
-            this.btnNext.Click += new System.EventHandler(this.button5_Click);
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             // 
             // btnPrevious
             // 
@@ -235,7 +235,7 @@ namespace MP3_Etiket_Duzenleyici
             this.btnPrevious.TabIndex = 34;
             this.btnPrevious.Text = "Önceki";
             this.btnPrevious.UseVisualStyleBackColor = true;
-            this.btnPrevious.Click += new System.EventHandler(this.button4_Click);
+            this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
             // 
             // btnSilent
             // 

@@ -351,7 +351,7 @@ namespace MP3_Etiket_Duzenleyici
              
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void btnPrevious_Click(object sender, EventArgs e)
         {
             // At the first list entry nothing happens; with no selection (-1) previous() is still
             // called.
@@ -359,21 +359,21 @@ namespace MP3_Etiket_Duzenleyici
                 myPlayer.Ctlcontrols.previous();
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void btnNext_Click(object sender, EventArgs e)
         {
             // At the last list entry nothing happens, so next() never wraps from here.
             if (listBox1.SelectedIndex != listBox1.Items.Count - 1)
                 myPlayer.Ctlcontrols.next();
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        private void btnPlay_Click(object sender, EventArgs e)
         {
             // Plays the selected list item's song.
             if (listBox1.Items.Count > 0 && listBox1.SelectedIndex >=0)
                 PlaySong(listBox1.SelectedIndex);
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void btnDelete_Click(object sender, EventArgs e)
         {
             int index = listBox1.SelectedIndex;
             if(listBox1.SelectedIndex!=-1)
@@ -429,7 +429,7 @@ namespace MP3_Etiket_Duzenleyici
         }
 
 
-        private void button10_Click(object sender, EventArgs e)
+        private void btnSelectedDelete_Click(object sender, EventArgs e)
         {
 
             if (listBox1.SelectedIndex != -1)
