@@ -37,7 +37,7 @@ namespace MP3_Etiket_Duzenleyici
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.modeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listeyiSilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tekrarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rastgeleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.kapatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -112,7 +112,7 @@ namespace MP3_Etiket_Duzenleyici
             // 
             this.modeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.listeyiSilToolStripMenuItem,
-            this.sTToolStripMenuItem,
+            this.normalToolStripMenuItem,
             this.tekrarToolStripMenuItem,
             this.rastgeleToolStripMenuItem});
             this.modeToolStripMenuItem.Name = "modeToolStripMenuItem";
@@ -126,12 +126,12 @@ namespace MP3_Etiket_Duzenleyici
             this.listeyiSilToolStripMenuItem.Text = "Listeyi sil     CTRL+D";
             this.listeyiSilToolStripMenuItem.Click += new System.EventHandler(this.listeyiSilToolStripMenuItem_Click);
             // 
-            // sTToolStripMenuItem
+            // normalToolStripMenuItem
             // 
-            this.sTToolStripMenuItem.Name = "sTToolStripMenuItem";
-            this.sTToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.sTToolStripMenuItem.Text = "Normal";
-            this.sTToolStripMenuItem.Click += new System.EventHandler(this.sTToolStripMenuItem_Click);
+            this.normalToolStripMenuItem.Name = "normalToolStripMenuItem";
+            this.normalToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.normalToolStripMenuItem.Text = "Normal";
+            this.normalToolStripMenuItem.Click += new System.EventHandler(this.normalToolStripMenuItem_Click);
             // 
             // tekrarToolStripMenuItem
             // 
@@ -318,7 +318,7 @@ namespace MP3_Etiket_Duzenleyici
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem modeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem listeyiSilToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sTToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem normalToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tekrarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rastgeleToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem kapatToolStripMenuItem;

@@ -249,7 +249,7 @@ namespace MP3_Etiket_Duzenleyici
             musicCount = 0;
         }
 
-        private void sTToolStripMenuItem_Click(object sender, EventArgs e)
+        private void normalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             myPlayer.settings.playCount = 1;
             myPlayer.currentPlaylist.clear();

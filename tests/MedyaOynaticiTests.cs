@@ -229,11 +229,11 @@ namespace MP3_Etiket_Duzenleyici.Tests
             List.SelectedIndex = 1;
             Click("btnDelete");
             List.SelectedIndex = -1;
-            Click("sTToolStripMenuItem");
+            Click("normalToolStripMenuItem");
             Assert.Equal(new[] { a, c }, Queue);
             Assert.Equal(WMPPlayState.wmppsStopped, Wmp.playState);
             List.SelectedIndex = 1;
-            Click("sTToolStripMenuItem");
+            Click("normalToolStripMenuItem");
             Playing(a);
         }
 
