@@ -106,10 +106,10 @@ namespace MP3_Etiket_Duzenleyici
                 DirectoryInfo dr = new DirectoryInfo(folderBrowserDialog1.SelectedPath);
                 // Only files directly in the chosen folder are read here; the loops below go down
                 // five more folder levels by hand and stop there.
-                string[] directories= Directory.GetFiles(folderBrowserDialog1.SelectedPath);
-                string[] directoriesear;
+                string[] files= Directory.GetFiles(folderBrowserDialog1.SelectedPath);
+                string[] files1;
 
-                foreach (string mp3 in directories)
+                foreach (string mp3 in files)
                 {
                     if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                     {
@@ -128,9 +128,9 @@ namespace MP3_Etiket_Duzenleyici
                 {
                     // Each level rebuilds its path from the chosen folder plus subfolder names
                     // joined with backslashes.
-                    directoriesear = Directory.GetFiles(folderBrowserDialog1.SelectedPath +"\\" + d.Name);
+                    files1 = Directory.GetFiles(folderBrowserDialog1.SelectedPath +"\\" + d.Name);
                     
-                    foreach (string mp3 in directoriesear)
+                    foreach (string mp3 in files1)
                     {
                         if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                         {
@@ -146,8 +146,8 @@ namespace MP3_Etiket_Duzenleyici
               //2
                     foreach (DirectoryInfo dd in d.GetDirectories())
                     {
-                        string[] directoriesear1 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name);
-                        foreach (string mp3 in directoriesear1)
+                        string[] files2 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name);
+                        foreach (string mp3 in files2)
                         {
                             if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                             {
@@ -163,8 +163,8 @@ namespace MP3_Etiket_Duzenleyici
                 //3
                         foreach (DirectoryInfo ddd in dd.GetDirectories())
                         {
-                            string[] directoriesear2 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name +"\\" + ddd.Name);
-                            foreach (string mp3 in directoriesear2)
+                            string[] files3 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name +"\\" + ddd.Name);
+                            foreach (string mp3 in files3)
                             {
                                 if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                                 {
@@ -180,8 +180,8 @@ namespace MP3_Etiket_Duzenleyici
                //4
                             foreach (DirectoryInfo dddd in ddd.GetDirectories())
                             {
-                                string[] directoriesear3 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name + "\\" + ddd.Name + "\\" + dddd.Name);
-                                foreach (string mp3 in directoriesear3)
+                                string[] files4 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name + "\\" + ddd.Name + "\\" + dddd.Name);
+                                foreach (string mp3 in files4)
                                 {
                                     if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                                     {
@@ -199,8 +199,8 @@ namespace MP3_Etiket_Duzenleyici
                 //5
                                 foreach (DirectoryInfo ddddd in dddd.GetDirectories())
                                 {
-                                    string[] directoriesear4 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name + "\\" + ddd.Name + "\\" + dddd.Name + "\\" + ddddd.Name);
-                                    foreach (string mp3 in directoriesear4)
+                                    string[] files5 = Directory.GetFiles(folderBrowserDialog1.SelectedPath + "\\" + d.Name + "\\" + dd.Name + "\\" + ddd.Name + "\\" + dddd.Name + "\\" + ddddd.Name);
+                                    foreach (string mp3 in files5)
                                     {
                                         if (Path.GetExtension(mp3).ToLowerInvariant() == ".mp3")
                                         {
