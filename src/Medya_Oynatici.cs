@@ -279,13 +279,13 @@ namespace MP3_Etiket_Duzenleyici
             myPlayer.currentPlaylist.clear();
             if (listBox1.SelectedIndex != -1 && listBox1.Items.Count > 0)
             {
-                int a = listBox1.SelectedIndex;
+                int index = listBox1.SelectedIndex;
                 // Repeat mode queues the selected song 100 times, so it repeats up to 100 plays
                 // and then stops.
                 for (int i = 0; i < 100; ++i)
                 {
 
-                    myPlayer.currentPlaylist.insertItem(myPlayer.currentPlaylist.count, myPlayer.newMedia(SongPath(a)));
+                    myPlayer.currentPlaylist.insertItem(myPlayer.currentPlaylist.count, myPlayer.newMedia(SongPath(index)));
 
                 }
 
@@ -443,7 +443,7 @@ namespace MP3_Etiket_Duzenleyici
                     // The path is read before its slot is blanked below, because the file is
                     // deleted only after the list is updated.
                     int slot = SongSlot(index);
-                    string ss = musicPath[slot];
+                    string songPath = musicPath[slot];
                     for (int i = 0; i < musicCount; ++i)
                     {
                         if (i == slot)
@@ -484,7 +484,7 @@ namespace MP3_Etiket_Duzenleyici
                     // gone from the list and playlist either way.
                     try
                     {
-                        File.Delete(ss);
+                        File.Delete(songPath);
                     }
                     catch (Exception)
                     {
@@ -583,12 +583,12 @@ namespace MP3_Etiket_Duzenleyici
         private void listBox1_DoubleClick(object sender, EventArgs e)
         {
 
-            int indexs = listBox1.SelectedIndex;
+            int index = listBox1.SelectedIndex;
 
             // A double click on empty space can leave SelectedIndex at -1, which this check
             // covers.
-            if (listBox1.Items.Count > 0 && indexs >= 0)
-                PlaySong(indexs);
+            if (listBox1.Items.Count > 0 && index >= 0)
+                PlaySong(index);
         }
 
         private void myPlayer_PlaylistChange(object sender, AxWMPLib._WMPOCXEvents_PlaylistChangeEvent e)
